@@ -350,7 +350,7 @@ namespace dbAnalyst
 
         private void Handle_tsmiHelpHelp_Click(object sender, EventArgs e)
         {
-            System.IO.FileInfo objSource = new System.IO.FileInfo(new System.IO.FileInfo(Application.ExecutablePath).Directory.FullName + @"\dbAnalyst.pdf");
+            System.IO.FileInfo objSource = new System.IO.FileInfo(System.IO.Path.Combine(new System.IO.FileInfo(Application.ExecutablePath).Directory.FullName, "dbAnalyst.pdf"));
 
             if (!objSource.Exists)
             {

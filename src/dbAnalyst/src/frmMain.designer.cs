@@ -44,6 +44,7 @@ namespace dbAnalyst
             this.tsmiToolsOptions = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiHelpAbout = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiHelpHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.pnlStructureConfigureDbsRight = new System.Windows.Forms.Panel();
             this.lvwStructureConfigSelectedDatabases = new System.Windows.Forms.ListView();
             this.colHeaderNumberRight = new System.Windows.Forms.ColumnHeader();
@@ -249,6 +250,7 @@ namespace dbAnalyst
             // tsmiHelp
             // 
             this.tsmiHelp.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsmiHelpHelp,
             this.tsmiHelpAbout});
             this.tsmiHelp.Name = "tsmiHelp";
             this.tsmiHelp.Size = new System.Drawing.Size(47, 20);
@@ -260,6 +262,14 @@ namespace dbAnalyst
             this.tsmiHelpAbout.Size = new System.Drawing.Size(193, 22);
             this.tsmiHelpAbout.Text = "&About dbAnalyst ...";
             this.tsmiHelpAbout.Click += new System.EventHandler(this.Handle_tsmiHelpAbout_Click);
+            // 
+            // tsmiHelpHelp
+            // 
+            this.tsmiHelpHelp.Name = "tsmiHelpHelp";
+            this.tsmiHelpHelp.ShortcutKeys = System.Windows.Forms.Keys.F1;
+            this.tsmiHelpHelp.Size = new System.Drawing.Size(193, 22);
+            this.tsmiHelpHelp.Text = "&Help";
+            this.tsmiHelpHelp.Click += new System.EventHandler(this.Handle_tsmiHelpHelp_Click);
             // 
             // pnlStructureConfigureDbsRight
             // 
@@ -1540,6 +1550,7 @@ namespace dbAnalyst
         private Label label2;
         private ToolStripMenuItem tsmiHelp;
         private ToolStripMenuItem tsmiHelpAbout;
+        private ToolStripMenuItem tsmiHelpHelp;
         private Label label3;
         private TabControl tabMain;
         private TabPage tpgMainTableViewColumns;

@@ -1,0 +1,11 @@
+namespace dbAnalyst
+{
+    // The state of a structure comparison
+    public enum CompareStatusEnum
+    {
+        Executing,
+        Succeeded,
+        Error,
+        Canceled
+    }
+}

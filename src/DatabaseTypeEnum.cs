@@ -1,0 +1,10 @@
+namespace dbAnalyst
+{
+    // The kinds of database that can be compared
+    public enum DatabaseTypeEnum
+    {
+        Unknown,
+        SQLServer,
+        Snowflake
+    }
+}
