@@ -12,7 +12,7 @@ namespace dbAnalyst
 
             this.Text = "About " + AppMain.AppTitle;
             lblTitle.Text = AppMain.AppTitle;
-            lblVersion.Text = "Version " + Application.ProductVersion;
+            lblVersion.Text = "Version " + typeof(frmAbout).Assembly.GetName().Version;
         }
     }
 }

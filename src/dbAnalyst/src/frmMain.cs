@@ -248,7 +248,7 @@ namespace dbAnalyst
 
                 name = connection.Substring(0, connection.IndexOf("::")).Trim();
 
-                foreach (string keyValuePair in connection.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+                foreach (string keyValuePair in connection.Substring(connection.IndexOf("::") + 2).Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     if (keyValuePair.Trim().ToLower().StartsWith("data source"))
                     {
@@ -362,6 +362,12 @@ namespace dbAnalyst
             proc.StartInfo.UseShellExecute = true;
             proc.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
             proc.StartInfo.FileName = objSource.FullName;
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                // Mono opens a document only through the desktop's opener
+                proc.StartInfo.FileName = "xdg-open";
+                proc.StartInfo.Arguments = "\"" + objSource.FullName + "\"";
+            }
             proc.Start();
         }
 
