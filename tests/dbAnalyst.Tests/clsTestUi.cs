@@ -55,10 +55,38 @@ namespace dbAnalyst.Tests
         public static void Click(object form, string button)
         {
             object control = form.GetType().GetField(button, ANY_INSTANCE).GetValue(form);
+            for (Control parent = control as Control; parent != null; parent = parent.Parent)
+            {
+                if (parent is TabPage)
+                    ((TabControl)parent.Parent).SelectedTab = (TabPage)parent;
+            }
             if (control is ToolStripItem)
                 ((ToolStripItem)control).PerformClick();
             else
                 ((Button)control).PerformClick();
+        }
+
+        // Puts the lines in the library of the database type, selects them all and starts the analysis
+        public static List<string> RunAnalysis(frmMain form, string databaseType, string library, Action<Form> answer = null)
+        {
+            ComboBox types = Field<ComboBox>(form, "cboDatabaseType");
+            Field<RichTextBox>(form, databaseType == "Snowflake" ? "rtbSnowflakeConnections" : "rtbSQLServerConnections").Text = library;
+            types.SelectedIndex = -1;
+            types.SelectedItem = databaseType;
+            foreach (ListViewItem item in Field<ListView>(form, "lvwStructureConfigAvailableDatabases").Items)
+                item.Selected = true;
+            Click(form, "btnStructureConfigSelectDb");
+            return WithDialogs(() => Click(form, "btnStart"), answer);
+        }
+
+        // Each row of a result grid: the key columns' values, the flag columns' values and the row's colour
+        public static string[] Grid(frmMain form, string grid, int[] keyColumns, int[] flagColumns)
+        {
+            DataGridView dgv = Field<DataGridView>(form, grid);
+            return dgv.Rows.Cast<DataGridViewRow>().Select(row =>
+                string.Join(" ", keyColumns.Select(i => row.Cells[i].Value.ToString().Replace("\n", " ").Trim())) + " [" +
+                string.Concat(flagColumns.Select(i => row.Cells[i].Value.ToString().Trim())) + "] " +
+                (row.DefaultCellStyle.ForeColor.IsEmpty ? "black" : row.DefaultCellStyle.ForeColor.Name.ToLower())).ToArray();
         }
 
         // Runs act; each other form it shows is handed once to answer; message boxes are closed and their texts returned
