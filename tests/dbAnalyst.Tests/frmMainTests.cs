@@ -132,6 +132,8 @@ namespace dbAnalyst.Tests
             clsTestUi.Click(form, "btnStructureConfigUnselectAllDb");
             Assert.Empty(selected.Items);
             Assert.Equal(2, available.Items.Count);
+
+            Assert.Equal(new[] { "At least one database must be selected" }, clsTestUi.WithDialogs(() => clsTestUi.Click(form, "btnStart")));
             form.Close();
         }
 
