@@ -12,7 +12,7 @@ using System.Threading;
 
 namespace dbStandIns
 {
-    public class clsPgRelay
+    public class clsPgRelay : clsStandInServer
     {
         #region Private Fields
 
@@ -21,43 +21,22 @@ namespace dbStandIns
             "from information_schema.views " +
             "where table_schema not in ('pg_catalog', 'information_schema') order by 1, 2";
 
-        private TcpListener _listener;
         private int _postgresPort;
 
         #endregion Private Fields
 
         #region Public Constructors
 
-        public clsPgRelay(int port, int postgresPort)
+        public clsPgRelay(int port, int postgresPort) : base(port)
         {
-            _listener = new TcpListener(IPAddress.Loopback, port);
             _postgresPort = postgresPort;
         }
 
         #endregion Public Constructors
 
-        #region Public Methods
-
-        public void Start()
-        {
-            _listener.Start();
-            Thread thread = new Thread(() =>
-            {
-                while (true)
-                {
-                    TcpClient client = _listener.AcceptTcpClient();
-                    new Thread(() => Serve(client)) { IsBackground = true }.Start();
-                }
-            });
-            thread.IsBackground = true;
-            thread.Start();
-        }
-
-        #endregion Public Methods
-
         #region Private Methods
 
-        private void Serve(TcpClient client)
+        protected override void Serve(TcpClient client)
         {
             using (client)
             using (TcpClient server = new TcpClient())
@@ -143,21 +122,6 @@ namespace dbStandIns
         private static int ReadInt32(byte[] bytes, int offset)
         {
             return (bytes[offset] << 24) | (bytes[offset + 1] << 16) | (bytes[offset + 2] << 8) | bytes[offset + 3];
-        }
-
-        private static byte[] ReadExactly(Stream stream, int count)
-        {
-            byte[] buffer = new byte[count];
-            for (int read = 0; read < count; )
-            {
-                int n = stream.Read(buffer, read, count - read);
-                if (n == 0)
-                {
-                    throw new IOException("connection closed");
-                }
-                read += n;
-            }
-            return buffer;
         }
 
         #endregion Private Methods

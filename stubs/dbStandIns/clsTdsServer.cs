@@ -9,14 +9,12 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 
 namespace dbStandIns
 {
-    public class clsTdsServer
+    public class clsTdsServer : clsStandInServer
     {
         #region Private Fields
 
@@ -27,43 +25,22 @@ namespace dbStandIns
         private const byte PACKET_PRELOGIN = 0x12;
         private const int PACKET_SIZE = 4096;
 
-        private TcpListener _listener;
         private string _dataFolder;
 
         #endregion Private Fields
 
         #region Public Constructors
 
-        public clsTdsServer(int port, string dataFolder)
+        public clsTdsServer(int port, string dataFolder) : base(port)
         {
-            _listener = new TcpListener(IPAddress.Loopback, port);
             _dataFolder = dataFolder;
         }
 
         #endregion Public Constructors
 
-        #region Public Methods
-
-        public void Start()
-        {
-            _listener.Start();
-            Thread thread = new Thread(() =>
-            {
-                while (true)
-                {
-                    TcpClient client = _listener.AcceptTcpClient();
-                    new Thread(() => Serve(client)) { IsBackground = true }.Start();
-                }
-            });
-            thread.IsBackground = true;
-            thread.Start();
-        }
-
-        #endregion Public Methods
-
         #region Private Methods
 
-        private void Serve(TcpClient client)
+        protected override void Serve(TcpClient client)
         {
             using (client)
             using (NetworkStream stream = client.GetStream())
@@ -109,9 +86,6 @@ namespace dbStandIns
                         }
                     }
                 }
-                catch (EndOfStreamException)
-                {
-                }
                 catch (IOException)
                 {
                 }
@@ -134,21 +108,6 @@ namespace dbStandIns
 
             type = header[0];
             return body.ToArray();
-        }
-
-        private static byte[] ReadExactly(Stream stream, int count)
-        {
-            byte[] buffer = new byte[count];
-            for (int read = 0; read < count; )
-            {
-                int n = stream.Read(buffer, read, count - read);
-                if (n == 0)
-                {
-                    throw new EndOfStreamException();
-                }
-                read += n;
-            }
-            return buffer;
         }
 
         // Replies go out in packets of at most PACKET_SIZE bytes
