@@ -191,11 +191,21 @@ namespace dbAnalyst.Tests
             Assert.Empty(clsTestUi.WithDialogs(() => clsTestUi.Click(form, "tsbStoredProcCompare2")));
             for (int i = 0; i < 50 && !File.Exists(Path.Combine(folder, "args")); i++)
                 Thread.Sleep(100);
-            form.Close();
-
-            Assert.Equal(AppSettings.Application_CompareLeftFileName + "|" + AppSettings.Application_CompareRightFileName, File.ReadAllText(Path.Combine(folder, "args")).Trim());
             string left = File.ReadAllText(AppSettings.Application_CompareLeftFileName);
             string right = File.ReadAllText(AppSettings.Application_CompareRightFileName);
+
+            // Raw text of the view definitions
+            DataGridView views = clsTestUi.Field<DataGridView>(form, "_dgvStructureResultsViewDef");
+            views.ClearSelection();
+            views.Rows[0].Cells[4].Selected = true;
+            views.Rows[0].Cells[3].Selected = true;
+            Assert.Empty(clsTestUi.WithDialogs(() => clsTestUi.Click(form, "tsbViewDefCompare")));
+            form.Close();
+            Assert.Contains("where o.amount > 0", File.ReadAllText(AppSettings.Application_CompareRightFileName));
+            Assert.DoesNotContain("where", File.ReadAllText(AppSettings.Application_CompareLeftFileName));
+            Assert.Contains("inner join dbo.orders o on o.customer_id = c.id", File.ReadAllText(AppSettings.Application_CompareLeftFileName));
+
+            Assert.Equal(AppSettings.Application_CompareLeftFileName + "|" + AppSettings.Application_CompareRightFileName, File.ReadAllText(Path.Combine(folder, "args")).Trim());
             Assert.Contains("sales_dev", left);
             Assert.Contains("sales_prod", right);
             Assert.Contains("-- This SQL has been reformatted and conformed", left);
