@@ -266,7 +266,6 @@ namespace dbAnalyst
             // tsmiHelpHelp
             // 
             this.tsmiHelpHelp.Name = "tsmiHelpHelp";
-            this.tsmiHelpHelp.ShortcutKeys = System.Windows.Forms.Keys.F1;
             this.tsmiHelpHelp.Size = new System.Drawing.Size(193, 22);
             this.tsmiHelpHelp.Text = "&Help";
             this.tsmiHelpHelp.Click += new System.EventHandler(this.Handle_tsmiHelpHelp_Click);
