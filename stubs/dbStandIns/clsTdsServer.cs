@@ -20,7 +20,6 @@ namespace dbStandIns
 
         private const byte PACKET_SQL_BATCH = 0x01;
         private const byte PACKET_REPLY = 0x04;
-        private const byte PACKET_ATTENTION = 0x0E;
         private const byte PACKET_LOGIN7 = 0x10;
         private const byte PACKET_PRELOGIN = 0x12;
         private const int PACKET_SIZE = 4096;
@@ -75,14 +74,6 @@ namespace dbStandIns
                         if (type == PACKET_SQL_BATCH)
                         {
                             WriteMessage(stream, ResultSets(File.ReadAllLines(fileName)));
-                        }
-                        else if (type == PACKET_ATTENTION)
-                        {
-                            WriteMessage(stream, Done(0x0020, 0, 0));
-                        }
-                        else
-                        {
-                            WriteMessage(stream, Done(0x0000, 0, 0));
                         }
                     }
                 }

@@ -69,9 +69,9 @@ namespace dbAnalyst.Tests
             Assert.Equal(new[] { "dbo.v_customer_orders [x] red" }, clsTestUi.Grid(form, "_dgvStructureResultsViewDef", SP_KEY, SP_FLAGS));
 
             // Same text, same version
+            DataGridView procedures = clsTestUi.Field<DataGridView>(form, "_dgvStructureResultsStoredProcedures");
             Assert.Equal(new[] { "version: 1", "version: 1", "version: 1", "version: 2" },
-                         clsTestUi.Grid(form, "_dgvStructureResultsStoredProcedures", new[] { 3, 4 }, new int[0]).Take(2)
-                                  .SelectMany(row => row.Split(new[] { "version" }, StringSplitOptions.RemoveEmptyEntries).Where(part => part.StartsWith(":")).Select(part => "version" + part.Substring(0, 3))));
+                         new[] { procedures.Rows[0], procedures.Rows[1] }.SelectMany(row => new[] { 3, 4 }.Select(i => row.Cells[i].Value.ToString().Substring(0, 10))));
             form.Close();
         }
 
