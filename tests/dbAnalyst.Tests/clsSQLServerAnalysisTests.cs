@@ -91,7 +91,9 @@ namespace dbAnalyst.Tests
 
             clsTestUi.Field<TextBox>(form, "txtFilterColumn").Text = "(";
             Assert.StartsWith("Invalid Reqular Expression Pattern", clsTestUi.WithDialogs(() => clsTestUi.Click(form, "btnFilterColumn")).Single());
+            Assert.StartsWith("Invalid Regular Expression", clsTestUi.WithDialogs(() => Check(form, "chkColumnsIncludeViews", false)).Single());
             clsTestUi.Click(form, "btnFilterColumnClear");
+            Check(form, "chkColumnsIncludeViews", true);
             Assert.Equal(5, clsTestUi.Field<DataGridView>(form, "_dgvStructureResultsTables").Rows.Count);
 
             // Only important differences: the table in one database only is not important; order (#) made unimportant turns blue
@@ -156,6 +158,13 @@ namespace dbAnalyst.Tests
             Assert.Empty(clsTestUi.Field<DataGridView>(form, "_dgvStructureResultsViewDef").Rows);
             clsTestUi.Click(form, "btnFilterViewDefClear");
             Assert.Single(clsTestUi.Field<DataGridView>(form, "_dgvStructureResultsViewDef").Rows);
+
+            // An invalid pattern left in a filter box is refused when the next comparison loads its tab; the other tabs load
+            foreach (string filter in new[] { "txtFilterIndex", "txtFilterForeignKey", "txtFilterStoredProc", "txtFilterViewDef" })
+                clsTestUi.Field<TextBox>(form, filter).Text = "(";
+            var messages = clsTestUi.WithDialogs(() => clsTestUi.Click(form, "btnStart"));
+            Assert.Equal(4, messages.Count(message => message.StartsWith("Invalid Regular Expression: (")));
+            Assert.Equal(4, clsTestUi.Field<DataGridView>(form, "_dgvStructureResultsTables").Rows.Count);
             form.Close();
         }
 

@@ -79,6 +79,11 @@ namespace dbAnalyst.Tests
             clsTestUi.Field<ComboBox>(form, "cboDatabaseType").SelectedIndex = 1;
 
             Assert.Equal(new[] { "00 wh1.db1 wh" }, Items(form, "lvwStructureConfigAvailableDatabases"));
+
+            // A line without the name separator is no connection line, and the others still load
+            clsTestUi.Field<RichTextBox>(form, "rtbSQLServerConnections").Text = "Data Source=otherhost;Initial Catalog=other\n" + LIBRARY;
+            clsTestUi.Field<ComboBox>(form, "cboDatabaseType").SelectedIndex = 0;
+            Assert.Equal(new[] { "00 devhost,1433.sales_dev dev", "01 prodhost.sales_prod prod" }, Items(form, "lvwStructureConfigAvailableDatabases"));
             form.Close();
         }
 

@@ -205,7 +205,7 @@ namespace dbAnalyst
                 string line;
                 while ((line = reader.ReadLine()) != null)
                 {
-                    if (line.Trim().Length > 0 && !line.Trim().StartsWith("--"))
+                    if (line.Trim().Length > 0 && !line.Trim().StartsWith("--") && line.Contains("::"))
                     {
                         _connections.Add(line);
                     }
@@ -684,7 +684,15 @@ namespace dbAnalyst
 
             if (useFilter)
             {
-                objRegEx = new Regex(pattern, RegexOptions.IgnoreCase);
+                try
+                {
+                    objRegEx = new Regex(pattern, RegexOptions.IgnoreCase);
+                }
+                catch (Exception ex)
+                {
+                    AppUtility.AppMessageBoxError(String.Format("Invalid Regular Expression: {0}\n{1}", pattern, ex.Message));
+                    return;
+                }
             }
 
             foreach (clsTable objTable in _objStructureComparison.Tables.Values)
@@ -860,7 +868,15 @@ namespace dbAnalyst
 
             if (useFilter)
             {
-                objRegEx = new Regex(pattern, RegexOptions.IgnoreCase);
+                try
+                {
+                    objRegEx = new Regex(pattern, RegexOptions.IgnoreCase);
+                }
+                catch (Exception ex)
+                {
+                    AppUtility.AppMessageBoxError(String.Format("Invalid Regular Expression: {0}\n{1}", pattern, ex.Message));
+                    return;
+                }
             }
 
             foreach (clsIndex objStructureIndex in _objStructureComparison.Indexes.Values)
@@ -918,7 +934,15 @@ namespace dbAnalyst
 
             if (useFilter)
             {
-                objRegEx = new Regex(pattern, RegexOptions.IgnoreCase);
+                try
+                {
+                    objRegEx = new Regex(pattern, RegexOptions.IgnoreCase);
+                }
+                catch (Exception ex)
+                {
+                    AppUtility.AppMessageBoxError(String.Format("Invalid Regular Expression: {0}\n{1}", pattern, ex.Message));
+                    return;
+                }
             }
 
             foreach (clsForeignKey objStructureForeignKey in _objStructureComparison.ForeignKeys.Values)
@@ -974,7 +998,15 @@ namespace dbAnalyst
 
             if (useFilter)
             {
-                objRegEx = new Regex(pattern, RegexOptions.IgnoreCase);
+                try
+                {
+                    objRegEx = new Regex(pattern, RegexOptions.IgnoreCase);
+                }
+                catch (Exception ex)
+                {
+                    AppUtility.AppMessageBoxError(String.Format("Invalid Regular Expression: {0}\n{1}", pattern, ex.Message));
+                    return;
+                }
             }
 
             foreach (clsStoredProcedure objStructureStoredProcedure in _objStructureComparison.StoredProcedures.Values)
@@ -1053,7 +1085,15 @@ namespace dbAnalyst
 
             if (useFilter)
             {
-                objRegEx = new Regex(pattern, RegexOptions.IgnoreCase);
+                try
+                {
+                    objRegEx = new Regex(pattern, RegexOptions.IgnoreCase);
+                }
+                catch (Exception ex)
+                {
+                    AppUtility.AppMessageBoxError(String.Format("Invalid Regular Expression: {0}\n{1}", pattern, ex.Message));
+                    return;
+                }
             }
 
             foreach (clsViewDef objStructureViewDef in _objStructureComparison.ViewDefinitions.Values)
