@@ -68,7 +68,7 @@ namespace dbAnalyst
         {
             InitializeComponent();
 
-            this.Text = "dbAnalyst(SQL Server)";
+            this.Text = AppMain.AppTitle;
 
             _tmrClearStatusBar = new Timer();
             _tmrClearStatusBar.Enabled = false;
@@ -760,7 +760,7 @@ namespace dbAnalyst
             _dgvStructureResultsTables.Columns[COL_RESULTS_TB_MATCH_DEFAULT].Width = 18;
             _dgvStructureResultsTables.Columns[COL_RESULTS_TB_MATCH_ORPHAN].Width = 18;
             _dgvStructureResultsTables.Columns[COL_RESULTS_TB_MATCH_ORDER].Width = 18;
-            _dgvStructureResultsTables.Columns[0].Visible = false;
+            _dgvStructureResultsTables.Columns[COL_RESULTS_TB_OBJECT].Visible = false;
 
             foreach (DataGridViewColumn objColumn in _dgvStructureResultsTables.Columns)
             {
@@ -790,7 +790,7 @@ namespace dbAnalyst
 
             _lastRowStructure = _dgvStructureResultsTables.CurrentCell.RowIndex;
             _dgvStructureResultsTableColumns.DataSource = null;
-            clsTable objStructureTable = (clsTable)_dgvStructureResultsTables.CurrentRow.Cells[0].Value;
+            clsTable objStructureTable = (clsTable)_dgvStructureResultsTables.CurrentRow.Cells[COL_RESULTS_TB_OBJECT].Value;
             this.lblColumnsDetailHeader.Text = String.Format("{0}: {1}.{2}", (objStructureTable.IsView ? "VIEW" : "TABLE"), objStructureTable.Schema, objStructureTable.Name);
             DataTable dt = new DataTable();
             dt.Columns.Add("column", Type.GetType("System.String"));
@@ -886,11 +886,11 @@ namespace dbAnalyst
                     if (chkImportantDiffIndex.Checked == false || (objStructureIndex.IsImportantDifference(chkImptDiffIndexName.Checked, chkImptDiffIndexProperty.Checked, chkImptDiffIndexOrphan.Checked)))
                     {
                         DataRow dr = dt.NewRow();
-                        dr[0] = objStructureIndex.Table;
-                        dr[1] = objStructureIndex.Columns;
-                        dr[2] = objStructureIndex.AnyMismatchName;
-                        dr[3] = objStructureIndex.AnyMismatchProperties;
-                        dr[4] = objStructureIndex.AnyOrphan;
+                        dr[COL_RESULTS_IX_TABLE] = objStructureIndex.Table;
+                        dr[COL_RESULTS_IX_COLUMNS] = objStructureIndex.Columns;
+                        dr[COL_RESULTS_IX_MATCH_NAME] = objStructureIndex.AnyMismatchName;
+                        dr[COL_RESULTS_IX_MATCH_PROPERTIES] = objStructureIndex.AnyMismatchProperties;
+                        dr[COL_RESULTS_IX_MATCH_ORPHAN] = objStructureIndex.AnyOrphan;
 
                         for (int i = 0; i < _objStructureComparison.Connections.Count; i++)
                         {
@@ -952,10 +952,10 @@ namespace dbAnalyst
                     if (chkImportantDiffForeignKey.Checked == false || (objStructureForeignKey.IsImportantDifference(chkImptDiffForeignKeyName.Checked, chkImptDiffForeignKeyOrphan.Checked)))
                     {
                         DataRow dr = dt.NewRow();
-                        dr[0] = objStructureForeignKey.ConstrainedKeys;
-                        dr[1] = objStructureForeignKey.ReferencedKeys;
-                        dr[2] = objStructureForeignKey.AnyMismatchName;
-                        dr[3] = objStructureForeignKey.AnyOrphan;
+                        dr[COL_RESULTS_FK_CONSTRAINED] = objStructureForeignKey.ConstrainedKeys;
+                        dr[COL_RESULTS_FK_REFERENCED] = objStructureForeignKey.ReferencedKeys;
+                        dr[COL_RESULTS_FK_MATCH_NAME] = objStructureForeignKey.AnyMismatchName;
+                        dr[COL_RESULTS_FK_MATCH_ORPHAN] = objStructureForeignKey.AnyOrphan;
 
                         for (int i = 0; i < _objStructureComparison.Connections.Count; i++)
                         {
@@ -1016,9 +1016,9 @@ namespace dbAnalyst
                     if (chkImportantDiffStoredProc.Checked == false || (objStructureStoredProcedure.IsImportantDifference(chkImptDiffStoredProcTextCase.Checked, chkImptDiffStoredProcTextFormatting.Checked, chkImptDiffStoredProcOrphan.Checked)))
                     {
                         DataRow dr = dt.NewRow();
-                        dr[0] = objStructureStoredProcedure.Name;
-                        dr[1] = objStructureStoredProcedure.AnyMismatchText;
-                        dr[2] = objStructureStoredProcedure.AnyOrphan;
+                        dr[COL_RESULTS_SP_NAME] = objStructureStoredProcedure.Name;
+                        dr[COL_RESULTS_SP_MATCH_TEXT] = objStructureStoredProcedure.AnyMismatchText;
+                        dr[COL_RESULTS_SP_MATCH_ORPHAN] = objStructureStoredProcedure.AnyOrphan;
 
                         List<string> versions = new List<string>();
 
@@ -1103,9 +1103,9 @@ namespace dbAnalyst
                     if (chkImportantDiffViewDef.Checked == false || (objStructureViewDef.IsImportantDifference(chkImptDiffViewDefTextCase.Checked, chkImptDiffViewDefTextFormatting.Checked, chkImptDiffViewDefOrphan.Checked)))
                     {
                         DataRow dr = dt.NewRow();
-                        dr[0] = objStructureViewDef.Name;
-                        dr[1] = objStructureViewDef.AnyMismatchText;
-                        dr[2] = objStructureViewDef.AnyOrphan;
+                        dr[COL_RESULTS_VW_NAME] = objStructureViewDef.Name;
+                        dr[COL_RESULTS_VW_MATCH_TEXT] = objStructureViewDef.AnyMismatchText;
+                        dr[COL_RESULTS_VW_MATCH_ORPHAN] = objStructureViewDef.AnyOrphan;
 
                         List<string> versions = new List<string>();
 
@@ -1208,21 +1208,21 @@ namespace dbAnalyst
             _dgvStructureResultsIndexes.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
             _dgvStructureResultsIndexes.AutoResizeRows(DataGridViewAutoSizeRowsMode.AllCells);
             _dgvStructureResultsIndexes.AutoResizeColumnHeadersHeight();
-            _dgvStructureResultsIndexes.Columns[2].Width = 18;
-            _dgvStructureResultsIndexes.Columns[3].Width = 18;
-            _dgvStructureResultsIndexes.Columns[4].Width = 18;
+            _dgvStructureResultsIndexes.Columns[COL_RESULTS_IX_MATCH_NAME].Width = 18;
+            _dgvStructureResultsIndexes.Columns[COL_RESULTS_IX_MATCH_PROPERTIES].Width = 18;
+            _dgvStructureResultsIndexes.Columns[COL_RESULTS_IX_MATCH_ORPHAN].Width = 18;
 
             foreach (DataGridViewRow dgvr in _dgvStructureResultsIndexes.Rows)
             {
-                if ((dgvr.Cells[2].Value.ToString().Trim() != string.Empty && chkImptDiffIndexName.Checked)
-                    || (dgvr.Cells[3].Value.ToString().Trim() != string.Empty && chkImptDiffIndexProperty.Checked)
-                    || (dgvr.Cells[4].Value.ToString().Trim() != string.Empty && chkImptDiffIndexOrphan.Checked))
+                if ((dgvr.Cells[COL_RESULTS_IX_MATCH_NAME].Value.ToString().Trim() != string.Empty && chkImptDiffIndexName.Checked)
+                    || (dgvr.Cells[COL_RESULTS_IX_MATCH_PROPERTIES].Value.ToString().Trim() != string.Empty && chkImptDiffIndexProperty.Checked)
+                    || (dgvr.Cells[COL_RESULTS_IX_MATCH_ORPHAN].Value.ToString().Trim() != string.Empty && chkImptDiffIndexOrphan.Checked))
                 {
                     dgvr.DefaultCellStyle.ForeColor = Color.Red;
                 }
-                else if ((dgvr.Cells[2].Value.ToString().Trim() != string.Empty && !chkImptDiffIndexName.Checked)
-                         || (dgvr.Cells[3].Value.ToString().Trim() != string.Empty && !chkImptDiffIndexProperty.Checked)
-                         || (dgvr.Cells[4].Value.ToString().Trim() != string.Empty && !chkImptDiffIndexOrphan.Checked))
+                else if ((dgvr.Cells[COL_RESULTS_IX_MATCH_NAME].Value.ToString().Trim() != string.Empty && !chkImptDiffIndexName.Checked)
+                         || (dgvr.Cells[COL_RESULTS_IX_MATCH_PROPERTIES].Value.ToString().Trim() != string.Empty && !chkImptDiffIndexProperty.Checked)
+                         || (dgvr.Cells[COL_RESULTS_IX_MATCH_ORPHAN].Value.ToString().Trim() != string.Empty && !chkImptDiffIndexOrphan.Checked))
                 {
                     dgvr.DefaultCellStyle.ForeColor = Color.Blue;
                 }
@@ -1233,18 +1233,18 @@ namespace dbAnalyst
         {
             _dgvStructureResultsForeignKeys.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);            
             _dgvStructureResultsForeignKeys.AutoResizeColumnHeadersHeight();
-            _dgvStructureResultsForeignKeys.Columns[2].Width = 18;
-            _dgvStructureResultsForeignKeys.Columns[3].Width = 18;
+            _dgvStructureResultsForeignKeys.Columns[COL_RESULTS_FK_MATCH_NAME].Width = 18;
+            _dgvStructureResultsForeignKeys.Columns[COL_RESULTS_FK_MATCH_ORPHAN].Width = 18;
 
             foreach (DataGridViewRow dgvr in _dgvStructureResultsForeignKeys.Rows)
             {
-                if ((dgvr.Cells[2].Value.ToString().Trim() != string.Empty && chkImptDiffForeignKeyName.Checked)
-                    || dgvr.Cells[3].Value.ToString().Trim() != string.Empty && chkImptDiffForeignKeyOrphan.Checked)
+                if ((dgvr.Cells[COL_RESULTS_FK_MATCH_NAME].Value.ToString().Trim() != string.Empty && chkImptDiffForeignKeyName.Checked)
+                    || dgvr.Cells[COL_RESULTS_FK_MATCH_ORPHAN].Value.ToString().Trim() != string.Empty && chkImptDiffForeignKeyOrphan.Checked)
                 {
                     dgvr.DefaultCellStyle.ForeColor = Color.Red;
                 }
-                else if (((dgvr.Cells[2].Value.ToString().Trim() != string.Empty && !chkImptDiffForeignKeyName.Checked)
-                          || dgvr.Cells[3].Value.ToString().Trim() != string.Empty && !chkImptDiffForeignKeyOrphan.Checked))
+                else if (((dgvr.Cells[COL_RESULTS_FK_MATCH_NAME].Value.ToString().Trim() != string.Empty && !chkImptDiffForeignKeyName.Checked)
+                          || dgvr.Cells[COL_RESULTS_FK_MATCH_ORPHAN].Value.ToString().Trim() != string.Empty && !chkImptDiffForeignKeyOrphan.Checked))
                 {
                     dgvr.DefaultCellStyle.ForeColor = Color.Blue;
                 }
@@ -1255,10 +1255,10 @@ namespace dbAnalyst
         {
             _dgvStructureResultsStoredProcedures.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
             _dgvStructureResultsStoredProcedures.AutoResizeColumnHeadersHeight();
-            _dgvStructureResultsStoredProcedures.Columns[1].Width = 20;
-            _dgvStructureResultsStoredProcedures.Columns[2].Width = 20;
-            _dgvStructureResultsStoredProcedures.Columns[1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopCenter;
-            _dgvStructureResultsStoredProcedures.Columns[2].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopCenter;
+            _dgvStructureResultsStoredProcedures.Columns[COL_RESULTS_SP_MATCH_TEXT].Width = 20;
+            _dgvStructureResultsStoredProcedures.Columns[COL_RESULTS_SP_MATCH_ORPHAN].Width = 20;
+            _dgvStructureResultsStoredProcedures.Columns[COL_RESULTS_SP_MATCH_TEXT].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopCenter;
+            _dgvStructureResultsStoredProcedures.Columns[COL_RESULTS_SP_MATCH_ORPHAN].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopCenter;
 
             for (int i = 3; i < _dgvStructureResultsStoredProcedures.ColumnCount; i++)
             {
@@ -1267,14 +1267,14 @@ namespace dbAnalyst
 
             foreach (DataGridViewRow dgvr in _dgvStructureResultsStoredProcedures.Rows)
             {                
-                if ((dgvr.Cells[1].Value.ToString().Trim() == "x") || 
-                    (dgvr.Cells[1].Value.ToString().Trim() == "c" && chkImptDiffStoredProcTextCase.Checked) ||
-                    (dgvr.Cells[1].Value.ToString().Trim() == "~" && chkImptDiffStoredProcTextFormatting.Checked) ||
-                    (dgvr.Cells[2].Value.ToString().Trim() != string.Empty && chkImptDiffStoredProcOrphan.Checked))
+                if ((dgvr.Cells[COL_RESULTS_SP_MATCH_TEXT].Value.ToString().Trim() == "x") || 
+                    (dgvr.Cells[COL_RESULTS_SP_MATCH_TEXT].Value.ToString().Trim() == "c" && chkImptDiffStoredProcTextCase.Checked) ||
+                    (dgvr.Cells[COL_RESULTS_SP_MATCH_TEXT].Value.ToString().Trim() == "~" && chkImptDiffStoredProcTextFormatting.Checked) ||
+                    (dgvr.Cells[COL_RESULTS_SP_MATCH_ORPHAN].Value.ToString().Trim() != string.Empty && chkImptDiffStoredProcOrphan.Checked))
                 {
                     dgvr.DefaultCellStyle.ForeColor = Color.Red;
                 }
-                else if ((dgvr.Cells[1].Value.ToString().Trim() == "c") || (dgvr.Cells[1].Value.ToString().Trim() == "~") || (dgvr.Cells[2].Value.ToString().Trim() != string.Empty))
+                else if ((dgvr.Cells[COL_RESULTS_SP_MATCH_TEXT].Value.ToString().Trim() == "c") || (dgvr.Cells[COL_RESULTS_SP_MATCH_TEXT].Value.ToString().Trim() == "~") || (dgvr.Cells[COL_RESULTS_SP_MATCH_ORPHAN].Value.ToString().Trim() != string.Empty))
                 {
                     dgvr.DefaultCellStyle.ForeColor = Color.Blue;
                 }
@@ -1285,10 +1285,10 @@ namespace dbAnalyst
         {
             _dgvStructureResultsViewDef.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
             _dgvStructureResultsViewDef.AutoResizeColumnHeadersHeight();
-            _dgvStructureResultsViewDef.Columns[1].Width = 20;
-            _dgvStructureResultsViewDef.Columns[2].Width = 20;
-            _dgvStructureResultsViewDef.Columns[1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopCenter;
-            _dgvStructureResultsViewDef.Columns[2].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopCenter;
+            _dgvStructureResultsViewDef.Columns[COL_RESULTS_VW_MATCH_TEXT].Width = 20;
+            _dgvStructureResultsViewDef.Columns[COL_RESULTS_VW_MATCH_ORPHAN].Width = 20;
+            _dgvStructureResultsViewDef.Columns[COL_RESULTS_VW_MATCH_TEXT].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopCenter;
+            _dgvStructureResultsViewDef.Columns[COL_RESULTS_VW_MATCH_ORPHAN].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopCenter;
 
             for (int i = 3; i < _dgvStructureResultsViewDef.ColumnCount; i++)
             {
@@ -1297,14 +1297,14 @@ namespace dbAnalyst
 
             foreach (DataGridViewRow dgvr in _dgvStructureResultsViewDef.Rows)
             {
-                if ((dgvr.Cells[1].Value.ToString().Trim() == "x") ||
-                    (dgvr.Cells[1].Value.ToString().Trim() == "c" && chkImptDiffViewDefTextCase.Checked) ||
-                    (dgvr.Cells[1].Value.ToString().Trim() == "~" && chkImptDiffViewDefTextFormatting.Checked) ||
-                    (dgvr.Cells[2].Value.ToString().Trim() != string.Empty && chkImptDiffViewDefOrphan.Checked))
+                if ((dgvr.Cells[COL_RESULTS_VW_MATCH_TEXT].Value.ToString().Trim() == "x") ||
+                    (dgvr.Cells[COL_RESULTS_VW_MATCH_TEXT].Value.ToString().Trim() == "c" && chkImptDiffViewDefTextCase.Checked) ||
+                    (dgvr.Cells[COL_RESULTS_VW_MATCH_TEXT].Value.ToString().Trim() == "~" && chkImptDiffViewDefTextFormatting.Checked) ||
+                    (dgvr.Cells[COL_RESULTS_VW_MATCH_ORPHAN].Value.ToString().Trim() != string.Empty && chkImptDiffViewDefOrphan.Checked))
                 {
                     dgvr.DefaultCellStyle.ForeColor = Color.Red;
                 }
-                else if ((dgvr.Cells[1].Value.ToString().Trim() == "c") || (dgvr.Cells[1].Value.ToString().Trim() == "~") || (dgvr.Cells[2].Value.ToString().Trim() != string.Empty))
+                else if ((dgvr.Cells[COL_RESULTS_VW_MATCH_TEXT].Value.ToString().Trim() == "c") || (dgvr.Cells[COL_RESULTS_VW_MATCH_TEXT].Value.ToString().Trim() == "~") || (dgvr.Cells[COL_RESULTS_VW_MATCH_ORPHAN].Value.ToString().Trim() != string.Empty))
                 {
                     dgvr.DefaultCellStyle.ForeColor = Color.Blue;
                 }
