@@ -27,7 +27,7 @@ namespace dbAnalyst
         public clsDataSetThread(DatabaseTypeEnum databaseType, clsConnection connection, string sql)
         {
             _isDone = false;
-            _status = ""; ;
+            _status = "";
             _databaseType = databaseType;
             _connection = connection;
             _sql = sql;
@@ -37,7 +37,7 @@ namespace dbAnalyst
         public clsDataSetThread(DatabaseTypeEnum databaseType, clsConnection connection, string sqlTableColumns, string sqlViewDefs)
         {
             _isDone = false;
-            _status = ""; ;
+            _status = "";
             _databaseType = databaseType;
             _connection = connection;
             _sqlTableColumns = sqlTableColumns;
@@ -181,18 +181,17 @@ namespace dbAnalyst
                         DataTable dataTable = new DataTable();
                         for (int ordinal = 0; ordinal < schemaTable.Rows.Count; ++ordinal)
                         {
-                            string str = schemaTable.Rows[ordinal]["ColumnName"].ToString();
                             DataColumn dataColumn = new DataColumn();
-                            dataColumn.ColumnName = str;
+                            dataColumn.ColumnName = schemaTable.Rows[ordinal]["ColumnName"].ToString();
                             dataColumn.DataType = (Type)schemaTable.Rows[ordinal]["DataType"];
                             dataTable.Columns.Add(dataColumn);
                         }
-                        object[] objArray = new object[schemaTable.Rows.Count];
+                        object[] values = new object[schemaTable.Rows.Count];
                         dataTable.BeginLoadData();
                         while (reader.Read())
                         {
-                            reader.GetValues(objArray);
-                            dataTable.Rows.Add(objArray);
+                            reader.GetValues(values);
+                            dataTable.Rows.Add(values);
                         }
                         dataTable.EndLoadData();
                         dataTable.TableName = "TableColumns";
@@ -210,18 +209,17 @@ namespace dbAnalyst
                         DataTable dataTable = new DataTable();
                         for (int ordinal = 0; ordinal < schemaTable.Rows.Count; ++ordinal)
                         {
-                            string str = schemaTable.Rows[ordinal]["ColumnName"].ToString();
                             DataColumn dataColumn = new DataColumn();
-                            dataColumn.ColumnName = str;
+                            dataColumn.ColumnName = schemaTable.Rows[ordinal]["ColumnName"].ToString();
                             dataColumn.DataType = (Type)schemaTable.Rows[ordinal]["DataType"];
                             dataTable.Columns.Add(dataColumn);
                         }
-                        object[] objArray = new object[schemaTable.Rows.Count];
+                        object[] values = new object[schemaTable.Rows.Count];
                         dataTable.BeginLoadData();
                         while (reader.Read())
                         {
-                            reader.GetValues(objArray);
-                            dataTable.Rows.Add(objArray);
+                            reader.GetValues(values);
+                            dataTable.Rows.Add(values);
                         }
                         dataTable.EndLoadData();
                         dataTable.TableName = "ViewDefs";

@@ -37,8 +37,8 @@ namespace dbAnalyst
             else
             {
                 string msg = eargs.Exception.Message;
-                string capation = String.Format("{0} Error", AppMain.AppTitle);
-                MessageBox.Show(msg, capation, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                string caption = String.Format("{0} Error", AppMain.AppTitle);
+                MessageBox.Show(msg, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion Private Methods
