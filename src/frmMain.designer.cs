@@ -142,7 +142,7 @@ namespace dbAnalyst
             this.txtFilterViewDef = new System.Windows.Forms.TextBox();
             this.btnFilterViewDefClear = new System.Windows.Forms.Button();
             this.label6 = new System.Windows.Forms.Label();
-            this.tpgMainConnectionLIbrary = new System.Windows.Forms.TabPage();
+            this.tpgMainConnectionLibrary = new System.Windows.Forms.TabPage();
             this.tabConnectionLibrary = new System.Windows.Forms.TabControl();
             this.tpgConnectionLibrarySQLServer = new System.Windows.Forms.TabPage();
             this.tpgConnectionLibrarySnowflake = new System.Windows.Forms.TabPage();
@@ -180,7 +180,7 @@ namespace dbAnalyst
             this.tbrResultsViewDef.SuspendLayout();
             this.panel1.SuspendLayout();
             this.groupBox1.SuspendLayout();
-            this.tpgMainConnectionLIbrary.SuspendLayout();
+            this.tpgMainConnectionLibrary.SuspendLayout();
             this.tabConnectionLibrary.SuspendLayout();
             this.tpgConnectionLibrarySQLServer.SuspendLayout();
             this.tpgConnectionLibrarySnowflake.SuspendLayout();
@@ -476,7 +476,7 @@ namespace dbAnalyst
             // 
             // tabMain
             // 
-            this.tabMain.Controls.Add(this.tpgMainConnectionLIbrary);
+            this.tabMain.Controls.Add(this.tpgMainConnectionLibrary);
             this.tabMain.Controls.Add(this.tpgMainSelectDbs);
             this.tabMain.Controls.Add(this.tpgMainTableViewColumns);
             this.tabMain.Controls.Add(this.tpgMainViewDefs);
@@ -1339,15 +1339,15 @@ namespace dbAnalyst
             this.label6.TabIndex = 1;
             this.label6.Text = "view definition name filter";
             // 
-            // tpgMainConnectionLIbrary
+            // tpgMainConnectionLibrary
             // 
-            this.tpgMainConnectionLIbrary.Controls.Add(this.tabConnectionLibrary);
-            this.tpgMainConnectionLIbrary.Location = new System.Drawing.Point(4, 23);
-            this.tpgMainConnectionLIbrary.Name = "tpgMainConnectionLIbrary";
-            this.tpgMainConnectionLIbrary.Size = new System.Drawing.Size(1001, 637);
-            this.tpgMainConnectionLIbrary.TabIndex = 8;
-            this.tpgMainConnectionLIbrary.Text = "connection library";
-            this.tpgMainConnectionLIbrary.UseVisualStyleBackColor = true;
+            this.tpgMainConnectionLibrary.Controls.Add(this.tabConnectionLibrary);
+            this.tpgMainConnectionLibrary.Location = new System.Drawing.Point(4, 23);
+            this.tpgMainConnectionLibrary.Name = "tpgMainConnectionLibrary";
+            this.tpgMainConnectionLibrary.Size = new System.Drawing.Size(1001, 637);
+            this.tpgMainConnectionLibrary.TabIndex = 8;
+            this.tpgMainConnectionLibrary.Text = "connection library";
+            this.tpgMainConnectionLibrary.UseVisualStyleBackColor = true;
             // 
             // tabConnectionLibrary
             // 
@@ -1494,7 +1494,7 @@ namespace dbAnalyst
             this.panel1.PerformLayout();
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
-            this.tpgMainConnectionLIbrary.ResumeLayout(false);
+            this.tpgMainConnectionLibrary.ResumeLayout(false);
             this.tabConnectionLibrary.ResumeLayout(false);
             this.tpgConnectionLibrarySQLServer.ResumeLayout(false);
             this.tpgConnectionLibrarySnowflake.ResumeLayout(false);
@@ -1614,7 +1614,7 @@ namespace dbAnalyst
         private Label label4;
         private CheckBox chkImptDiffStoredProcTextFormatting;
         private CheckBox chkImptDiffViewDefTextFormatting;
-        private TabPage tpgMainConnectionLIbrary;
+        private TabPage tpgMainConnectionLibrary;
         private TabControl tabConnectionLibrary;
         private TabPage tpgConnectionLibrarySQLServer;
         private RichTextBox rtbSQLServerConnections;
